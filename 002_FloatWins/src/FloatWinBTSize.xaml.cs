@@ -1,0 +1,79 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+using System.Runtime.Serialization.Formatters;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace FloatWins
+{
+    /// <summary>
+    /// FloatWinBTSize.xaml 的交互逻辑
+    /// </summary>
+    public partial class FloatWinBTSize : Window
+    {
+        public FloatWinBTSize()
+        {
+            InitializeComponent();
+
+            this.Loaded += new RoutedEventHandler(FloatWinBTSize_Loaded);
+        }
+
+        private void FloatWinBTSize_Loaded(object sender, RoutedEventArgs e)
+        {
+            textBox1.Text = GlobalParas.publicPro.FloatWinButtonWidth.ToString();
+            textBox2.Text = GlobalParas.publicPro.FloatWinButtonHeight.ToString();
+            // Maximum must be set before Value, since the slider clamps Value to its range.
+            slider1.Maximum = 100;
+            slider1.Minimum = 0;
+            // This raises ValueChanged unless the width is 0, and that writes the width into both
+            // boxes. A width of 48 and height of 40 load as 48 and 48; a width of 150 loads as 100
+            // and 100.
+            slider1.Value = (int)GlobalParas.publicPro.FloatWinButtonWidth;
+        }
+
+        private void slider1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            textBox1.Text = ((int)slider1.Value).ToString();
+            textBox2.Text = ((int)slider1.Value).ToString();
+        }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btSave_Click(object sender, RoutedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(textBox1.Text))
+            {
+                GlobalParas.publicPro.FloatWinButtonWidth = int.Parse(textBox1.Text.Trim());
+            }
+            else
+            {
+                textBox1.Focus();
+                return;
+            }
+
+            // When an empty height returns here, the width is already stored in publicPro but
+            // nothing is written to file.
+            if (!string.IsNullOrEmpty(textBox2.Text))
+            {
+                GlobalParas.publicPro.FloatWinButtonHeight = int.Parse(textBox2.Text.Trim());
+            }
+            else
+            {
+                textBox2.Focus();
+                return;
+            }
+
+            GlobalParas.publicPro.FloatWinPens[0].ButtonWidth = GlobalParas.publicPro.FloatWinButtonWidth;
+            GlobalParas.publicPro.FloatWinPens[0].ButtonHeight = GlobalParas.publicPro.FloatWinButtonHeight;
+
+            var SavePenSizeConfigVarible = new ConfigIO.FloatWinPenSizeConfig();
+            SavePenSizeConfigVarible.SavePenSizeConfig(GlobalParas.publicPro.FloatWinButtonWidth, GlobalParas.publicPro.FloatWinButtonHeight);
+
+            this.Close();
+        }
+    }
+}
