@@ -21,15 +21,14 @@ namespace FloatWins
 
         private void FloatWinBTSize_Loaded(object sender, RoutedEventArgs e)
         {
-            textBox1.Text = GlobalParas.publicPro.FloatWinButtonWidth.ToString();
-            textBox2.Text = GlobalParas.publicPro.FloatWinButtonHeight.ToString();
             // Maximum must be set before Value, since the slider clamps Value to its range.
             slider1.Maximum = 100;
             slider1.Minimum = 0;
-            // This raises ValueChanged unless the width is 0, and that writes the width into both
-            // boxes. A width of 48 and height of 40 load as 48 and 48; a width of 150 loads as 100
-            // and 100.
+            // This raises ValueChanged, which writes the width into both boxes, so the stored
+            // width and height are written into the boxes after it.
             slider1.Value = (int)GlobalParas.publicPro.FloatWinButtonWidth;
+            textBox1.Text = GlobalParas.publicPro.FloatWinButtonWidth.ToString();
+            textBox2.Text = GlobalParas.publicPro.FloatWinButtonHeight.ToString();
         }
 
         private void slider1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -45,9 +44,10 @@ namespace FloatWins
 
         private void btSave_Click(object sender, RoutedEventArgs e)
         {
+            int width;
             if (!string.IsNullOrEmpty(textBox1.Text))
             {
-                GlobalParas.publicPro.FloatWinButtonWidth = int.Parse(textBox1.Text.Trim());
+                width = int.Parse(textBox1.Text.Trim());
             }
             else
             {
@@ -55,11 +55,11 @@ namespace FloatWins
                 return;
             }
 
-            // When an empty height returns here, the width is already stored in publicPro but
-            // nothing is written to file.
+            // The width is stored only with the height, so an empty height stores nothing.
             if (!string.IsNullOrEmpty(textBox2.Text))
             {
                 GlobalParas.publicPro.FloatWinButtonHeight = int.Parse(textBox2.Text.Trim());
+                GlobalParas.publicPro.FloatWinButtonWidth = width;
             }
             else
             {
