@@ -158,8 +158,8 @@ namespace FloatWins
         }
 
         /// <summary>
-        /// Copies ChoosenButtons into the stored form and overwrites the file. A null or empty list
-        /// writes nothing and leaves any existing file as it was. Exceptions reach the caller.
+        /// Copies ChoosenButtons into the stored form and overwrites the file, an empty list too, so
+        /// that removing every button is kept. A null list writes nothing. Exceptions reach the caller.
         /// </summary>
         public static void SaveChoosenButtonsFromHD()
         {
@@ -167,7 +167,7 @@ namespace FloatWins
             {
                 ObservableCollection<SaveShortCutButtons> saveshortcutbuttons = new ObservableCollection<SaveShortCutButtons>();
 
-                if (ChoosenButtons != null && ChoosenButtons.Count != 0)
+                if (ChoosenButtons != null)
                 {
                     foreach (var item in ChoosenButtons)
                     {
