@@ -5,6 +5,12 @@ using System.Windows.Input;
 
 namespace FloatWins
 {
+    public enum PPTCONTROL
+    {
+        PPTUP, PPTDOWN, PEN, EXIT
+    }
+    public delegate void PPTControlAction(int action);
+
     /// <summary>
     /// PPTControlWin.xaml 的交互逻辑
     /// </summary>
