@@ -64,8 +64,8 @@ namespace iWiiBoard_Cover
 
             rect.Y = p.Y - h;
             vb.Viewbox = rect;
-            System.Windows.Controls.Canvas.SetLeft(this, p.X - this.mCircle.Width / 2);
-            System.Windows.Controls.Canvas.SetTop(this, p.Y - this.mCircle.Height / 2);
+            System.Windows.Controls.Canvas.SetLeft(this.mCircle, p.X - this.mCircle.Width / 2);
+            System.Windows.Controls.Canvas.SetTop(this.mCircle, p.Y - this.mCircle.Height / 2);
         }
 
         private void bClose_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -295,8 +295,8 @@ namespace iWiiBoard_Cover
 
             rect.Y = p.Y - h;
             vb.Viewbox = rect;
-            System.Windows.Controls.Canvas.SetLeft(this, p.X - this.mCircle.Width / 2);
-            System.Windows.Controls.Canvas.SetTop(this, p.Y - this.mCircle.Height / 2);
+            System.Windows.Controls.Canvas.SetLeft(this.mCircle, p.X - this.mCircle.Width / 2);
+            System.Windows.Controls.Canvas.SetTop(this.mCircle, p.Y - this.mCircle.Height / 2);
         }
     }
 

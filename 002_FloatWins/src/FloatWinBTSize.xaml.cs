@@ -45,20 +45,18 @@ namespace FloatWins
         private void btSave_Click(object sender, RoutedEventArgs e)
         {
             int width;
-            if (!string.IsNullOrEmpty(textBox1.Text))
-            {
-                width = int.Parse(textBox1.Text.Trim());
-            }
-            else
+            if (!int.TryParse(textBox1.Text.Trim(), out width))
             {
                 textBox1.Focus();
                 return;
             }
 
-            // The width is stored only with the height, so an empty height stores nothing.
-            if (!string.IsNullOrEmpty(textBox2.Text))
+            // The width is stored only with the height, so an empty or non-numeric height stores
+            // nothing.
+            int height;
+            if (int.TryParse(textBox2.Text.Trim(), out height))
             {
-                GlobalParas.publicPro.FloatWinButtonHeight = int.Parse(textBox2.Text.Trim());
+                GlobalParas.publicPro.FloatWinButtonHeight = height;
                 GlobalParas.publicPro.FloatWinButtonWidth = width;
             }
             else

@@ -123,9 +123,11 @@ namespace FloatWins
                 if (File.Exists("C:\\iWiiBoardConfig\\ShortCutButs.dat"))
                 {
                     DataContractSerializer serializer = new DataContractSerializer(typeof(ObservableCollection<SaveShortCutButtons>));
-                    Stream stream = File.OpenRead("C:\\iWiiBoardConfig\\ShortCutButs.dat");
-                    ObservableCollection<SaveShortCutButtons> saveshortcutbuttons = (ObservableCollection<SaveShortCutButtons>)serializer.ReadObject(stream);
-                    stream.Close();
+                    ObservableCollection<SaveShortCutButtons> saveshortcutbuttons;
+                    using (Stream stream = File.OpenRead("C:\\iWiiBoardConfig\\ShortCutButs.dat"))
+                    {
+                        saveshortcutbuttons = (ObservableCollection<SaveShortCutButtons>)serializer.ReadObject(stream);
+                    }
                     if (saveshortcutbuttons.Count != 0)
                     {
                         // This local shadows the static SelectButtons field.
@@ -179,10 +181,10 @@ namespace FloatWins
                     }
 
                     DataContractSerializer serializer = new DataContractSerializer(typeof(ObservableCollection<SaveShortCutButtons>));
-                    Stream stream = new FileStream("C:\\iWiiBoardConfig\\ShortCutButs.dat", FileMode.Create, FileAccess.Write, FileShare.Write);
-                    serializer.WriteObject(stream, saveshortcutbuttons);
-
-                    stream.Close();
+                    using (Stream stream = new FileStream("C:\\iWiiBoardConfig\\ShortCutButs.dat", FileMode.Create, FileAccess.Write, FileShare.Write))
+                    {
+                        serializer.WriteObject(stream, saveshortcutbuttons);
+                    }
                 }
             }
             finally

@@ -11,9 +11,10 @@ namespace ConfigIO
         public void SavePenSizeConfig(double width, double height)
         {
             DataContractSerializer serializer = new DataContractSerializer(typeof(double[]));
-            Stream stream = new FileStream("C:\\iWiiBoardConfig\\PenSize.dat", FileMode.Create, FileAccess.Write, FileShare.Write);
-            serializer.WriteObject(stream, new double[] { width, height });
-            stream.Close();
+            using (Stream stream = new FileStream("C:\\iWiiBoardConfig\\PenSize.dat", FileMode.Create, FileAccess.Write, FileShare.Write))
+            {
+                serializer.WriteObject(stream, new double[] { width, height });
+            }
         }
     }
 }
