@@ -118,25 +118,21 @@ namespace iWiiBoard_Cover
                         // right half.
                         if (MouseOn == 1)
                         {
-                            CanvasPlay s2 = new CanvasPlay();
-                            s2.Left_2_1(canLeft, imgLeft);
+                            new CanvasPlay().Left_2_1(canLeft, imgLeft);
                         }
                         else
                         {
-                            CanvasPlay s3 = new CanvasPlay();
-                            s3.Right_2_1(canRight, imgRight);
+                            new CanvasPlay().Right_2_1(canRight, imgRight);
                         }
                         break;
                     case "Right":
                         if (MouseOn == 1)
                         {
-                            CanvasPlay s3 = new CanvasPlay();
-                            s3.Left_1_2(canLeft, imgLeft);
+                            new CanvasPlay().Left_1_2(canLeft, imgLeft);
                         }
                         else
                         {
-                            CanvasPlay s3 = new CanvasPlay();
-                            s3.Right_1_2(canRight, imgRight);
+                            new CanvasPlay().Right_1_2(canRight, imgRight);
                         }
                         break;
                     case "Up":
@@ -155,13 +151,12 @@ namespace iWiiBoard_Cover
 
         private void inkMouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            double xx = e.GetPosition(v1).X;
-            double yy = e.GetPosition(v1).Y;
+            double x = e.GetPosition(v1).X;
 
             // The PreviewMouseDown tunnels in before the InkCanvas takes the stroke, so MouseOn
             // records the half where the gesture began. The split assumes v1 spans the primary
             // screen width.
-            if (xx < System.Windows.SystemParameters.PrimaryScreenWidth / 2) MouseOn = 1;
+            if (x < System.Windows.SystemParameters.PrimaryScreenWidth / 2) MouseOn = 1;
             else MouseOn = 2;
         }
     }
@@ -330,8 +325,7 @@ namespace iWiiBoard_Cover
             // The window starts invisible and zero-width so PlayBrushAni can reveal it.
             this.Opacity = 0;
             this.Width = 0;
-            WinAnni.WinAni mWinAniClass = new WinAnni.WinAni();
-            mWinAniClass.PlayBrushAni(this, 180);
+            new WinAnni.WinAni().PlayBrushAni(this, 180);
             this.Loaded += new System.Windows.RoutedEventHandler(SelectCovers_Loaded);
         }
 

@@ -40,8 +40,7 @@ namespace iWiiBoard_Cover
 
             this.Opacity = 0;
             this.Width = 0;
-            WinAni win = new WinAni();
-            win.PlayBrushAni(this, 388);
+            new WinAni().PlayBrushAni(this, 388);
             this.Loaded += new RoutedEventHandler(PenPageToolBar_Loaded);
         }
 

@@ -28,8 +28,7 @@ namespace iWiiBoard_Cover
 
             this.Opacity = 0;
             this.Width = 0;
-            WinAni win = new WinAni();
-            win.PlayBrushAni(this, 105);
+            new WinAni().PlayBrushAni(this, 105);
             this.Loaded += new RoutedEventHandler(Window_Loaded);
         }
 

@@ -68,8 +68,7 @@ namespace FloatWins
             GlobalParas.publicPro.FloatWinPens[0].ButtonWidth = GlobalParas.publicPro.FloatWinButtonWidth;
             GlobalParas.publicPro.FloatWinPens[0].ButtonHeight = GlobalParas.publicPro.FloatWinButtonHeight;
 
-            var SavePenSizeConfigVarible = new ConfigIO.FloatWinPenSizeConfig();
-            SavePenSizeConfigVarible.SavePenSizeConfig(GlobalParas.publicPro.FloatWinButtonWidth, GlobalParas.publicPro.FloatWinButtonHeight);
+            new ConfigIO.FloatWinPenSizeConfig().SavePenSizeConfig(GlobalParas.publicPro.FloatWinButtonWidth, GlobalParas.publicPro.FloatWinButtonHeight);
 
             this.Close();
         }

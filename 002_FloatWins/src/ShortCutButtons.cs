@@ -134,8 +134,7 @@ namespace FloatWins
                         ObservableCollection<ShortCutButtonsInfo> SelectButtons = new ObservableCollection<ShortCutButtonsInfo>();
                         foreach (var item in saveshortcutbuttons)
                         {
-                            ShortCutButtonsInfo choosenButtons = new ShortCutButtonsInfo(item.BtID, item.BtImagePath, item.BtToolTip);
-                            SelectButtons.Add(choosenButtons);
+                            SelectButtons.Add(new ShortCutButtonsInfo(item.BtID, item.BtImagePath, item.BtToolTip));
                         }
                         ChoosenButtons = SelectButtons;
                         return SelectButtons;
