@@ -18,14 +18,14 @@ namespace iWiiBoard_Cover
         public void Left_2_1(Canvas cn, System.Windows.Controls.Image im)
         {
             Storyboard storyboard = new Storyboard();
-            DoubleAnimation tq1 = new DoubleAnimation(im.Width, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq1, cn);
-            Storyboard.SetTargetProperty(tq1, new PropertyPath("Width"));
-            storyboard.Children.Add(tq1);
-            DoubleAnimation tq2 = new DoubleAnimation(1, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq2, cn);
-            Storyboard.SetTargetProperty(tq2, new PropertyPath("Opacity"));
-            storyboard.Children.Add(tq2);
+            DoubleAnimation widthAnimation = new DoubleAnimation(im.Width, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(widthAnimation, cn);
+            Storyboard.SetTargetProperty(widthAnimation, new PropertyPath("Width"));
+            storyboard.Children.Add(widthAnimation);
+            DoubleAnimation opacityAnimation = new DoubleAnimation(1, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(opacityAnimation, cn);
+            Storyboard.SetTargetProperty(opacityAnimation, new PropertyPath("Opacity"));
+            storyboard.Children.Add(opacityAnimation);
             FrameworkElement frameworkelement = new FrameworkElement();
             frameworkelement.Resources.Add("rectAnimation", storyboard);
             // With the default HoldEnd fill, the canvas keeps its final Width and Opacity after
@@ -38,14 +38,14 @@ namespace iWiiBoard_Cover
         public void Left_1_2(Canvas cn, System.Windows.Controls.Image im)
         {
             Storyboard storyboard = new Storyboard();
-            DoubleAnimation tq1 = new DoubleAnimation(0, im.Width, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq1, cn);
-            Storyboard.SetTargetProperty(tq1, new PropertyPath("Width"));
-            storyboard.Children.Add(tq1);
-            DoubleAnimation tq2 = new DoubleAnimation(0, 1, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq2, cn);
-            Storyboard.SetTargetProperty(tq2, new PropertyPath("Opacity"));
-            storyboard.Children.Add(tq2);
+            DoubleAnimation widthAnimation = new DoubleAnimation(0, im.Width, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(widthAnimation, cn);
+            Storyboard.SetTargetProperty(widthAnimation, new PropertyPath("Width"));
+            storyboard.Children.Add(widthAnimation);
+            DoubleAnimation opacityAnimation = new DoubleAnimation(0, 1, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(opacityAnimation, cn);
+            Storyboard.SetTargetProperty(opacityAnimation, new PropertyPath("Opacity"));
+            storyboard.Children.Add(opacityAnimation);
             FrameworkElement frameworkelement = new FrameworkElement();
             frameworkelement.Resources.Add("rectAnimation", storyboard);
             storyboard.Begin();
@@ -56,14 +56,14 @@ namespace iWiiBoard_Cover
         public void Right_1_2(Canvas cn, System.Windows.Controls.Image im)
         {
             Storyboard storyboard = new Storyboard();
-            DoubleAnimation tq1 = new DoubleAnimation(im.Width, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq1, cn);
-            Storyboard.SetTargetProperty(tq1, new PropertyPath("Width"));
-            storyboard.Children.Add(tq1);
-            DoubleAnimation tq2 = new DoubleAnimation(1, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq2, cn);
-            Storyboard.SetTargetProperty(tq2, new PropertyPath("Opacity"));
-            storyboard.Children.Add(tq2);
+            DoubleAnimation widthAnimation = new DoubleAnimation(im.Width, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(widthAnimation, cn);
+            Storyboard.SetTargetProperty(widthAnimation, new PropertyPath("Width"));
+            storyboard.Children.Add(widthAnimation);
+            DoubleAnimation opacityAnimation = new DoubleAnimation(1, 0, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(opacityAnimation, cn);
+            Storyboard.SetTargetProperty(opacityAnimation, new PropertyPath("Opacity"));
+            storyboard.Children.Add(opacityAnimation);
             FrameworkElement frameworkelement = new FrameworkElement();
             frameworkelement.Resources.Add("rectAnimation", storyboard);
             storyboard.Begin();
@@ -74,14 +74,14 @@ namespace iWiiBoard_Cover
         public void Right_2_1(Canvas cn, System.Windows.Controls.Image im)
         {
             Storyboard storyboard = new Storyboard();
-            DoubleAnimation tq1 = new DoubleAnimation(0, im.Width, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq1, cn);
-            Storyboard.SetTargetProperty(tq1, new PropertyPath("Width"));
-            storyboard.Children.Add(tq1);
-            DoubleAnimation tq2 = new DoubleAnimation(0, 1, new Duration(TimeSpan.FromMilliseconds(1000)));
-            Storyboard.SetTarget(tq2, cn);
-            Storyboard.SetTargetProperty(tq2, new PropertyPath("Opacity"));
-            storyboard.Children.Add(tq2);
+            DoubleAnimation widthAnimation = new DoubleAnimation(0, im.Width, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(widthAnimation, cn);
+            Storyboard.SetTargetProperty(widthAnimation, new PropertyPath("Width"));
+            storyboard.Children.Add(widthAnimation);
+            DoubleAnimation opacityAnimation = new DoubleAnimation(0, 1, new Duration(TimeSpan.FromMilliseconds(1000)));
+            Storyboard.SetTarget(opacityAnimation, cn);
+            Storyboard.SetTargetProperty(opacityAnimation, new PropertyPath("Opacity"));
+            storyboard.Children.Add(opacityAnimation);
             FrameworkElement frameworkelement = new FrameworkElement();
             frameworkelement.Resources.Add("rectAnimation", storyboard);
             storyboard.Begin();
