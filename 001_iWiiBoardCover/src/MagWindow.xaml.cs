@@ -8,13 +8,13 @@ namespace iWiiBoard_Cover
 
     public partial class SpotLight : System.Windows.Window
     {
-        public SpotLight(System.Windows.Media.Imaging.BitmapImage vb)
+        public SpotLight(System.Windows.Media.Imaging.BitmapImage screenshot)
         {
             this.InitializeComponent();
 
             this.mag.Width = System.Windows.SystemParameters.PrimaryScreenWidth;
             this.mag.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 45;
-            System.Windows.Media.ImageBrush brush = new System.Windows.Media.ImageBrush(vb);
+            System.Windows.Media.ImageBrush brush = new System.Windows.Media.ImageBrush(screenshot);
             this.Background = brush;
 
             System.Windows.Controls.Viewbox view = new System.Windows.Controls.Viewbox();
@@ -23,7 +23,7 @@ namespace iWiiBoard_Cover
             // pixels.
             img.Width = System.Windows.SystemParameters.PrimaryScreenWidth;
             img.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 45;
-            img.Source = vb;
+            img.Source = screenshot;
             view.Child = img;
             System.Windows.Media.VisualBrush ovalBrush = (System.Windows.Media.VisualBrush)this.mCircle.Fill;
             ovalBrush.Visual = view;
@@ -224,13 +224,13 @@ namespace iWiiBoard_Cover
  
     public partial class Magnifier : System.Windows.Window
     {
-        public Magnifier(System.Windows.Media.Imaging.BitmapImage vb)
+        public Magnifier(System.Windows.Media.Imaging.BitmapImage screenshot)
         {
             this.InitializeComponent();
 
             this.mag.Width = System.Windows.SystemParameters.PrimaryScreenWidth;
             this.mag.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 45;
-            System.Windows.Media.ImageBrush brush = new System.Windows.Media.ImageBrush(vb);
+            System.Windows.Media.ImageBrush brush = new System.Windows.Media.ImageBrush(screenshot);
             this.Background = brush;
 
             System.Windows.Controls.Viewbox view = new System.Windows.Controls.Viewbox();
@@ -239,7 +239,7 @@ namespace iWiiBoard_Cover
             // pixels.
             img.Width = System.Windows.SystemParameters.PrimaryScreenWidth;
             img.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 45;
-            img.Source = vb;
+            img.Source = screenshot;
             view.Child = img;
             // The cast throws InvalidCastException unless the XAML keeps a VisualBrush as the
             // ellipse Fill.
@@ -359,10 +359,7 @@ namespace iWiiBoard_Cover
             _BtClick(2);
         }
 
-        /// <summary>
-        /// button3 is wired to this handler and reports 3.
-        /// </summary>
-        private void button4_Click(object sender, System.Windows.RoutedEventArgs e)
+        private void button3_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             _BtClick(3);
         }
