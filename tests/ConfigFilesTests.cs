@@ -45,7 +45,7 @@ namespace Tests
         public void SavedButtonsLoadAgain()
         {
             ShortCutButtons.ChoosenButtons = new ObservableCollection<ShortCutButtonsInfo>(ShortCutButtons.getSelectButtons().Skip(2).Take(3));
-            ShortCutButtons.SaveChoosenButtonsFromHD();
+            ShortCutButtons.SaveChoosenButtonsToHD();
 
             var loaded = ShortCutButtons.GetChoosenButtonsFromHD();
 
@@ -73,9 +73,9 @@ namespace Tests
         public void EmptiedListReplacesTheSavedOne()
         {
             ShortCutButtons.ChoosenButtons = ShortCutButtons.getSelectButtons();
-            ShortCutButtons.SaveChoosenButtonsFromHD();
+            ShortCutButtons.SaveChoosenButtonsToHD();
             ShortCutButtons.ChoosenButtons = new ObservableCollection<ShortCutButtonsInfo>();
-            ShortCutButtons.SaveChoosenButtonsFromHD();
+            ShortCutButtons.SaveChoosenButtonsToHD();
 
             Assert.Null(ShortCutButtons.GetChoosenButtonsFromHD());
         }

@@ -130,14 +130,13 @@ namespace FloatWins
                     }
                     if (saveshortcutbuttons.Count != 0)
                     {
-                        // This local shadows the static SelectButtons field.
-                        ObservableCollection<ShortCutButtonsInfo> SelectButtons = new ObservableCollection<ShortCutButtonsInfo>();
+                        ObservableCollection<ShortCutButtonsInfo> loadedButtons = new ObservableCollection<ShortCutButtonsInfo>();
                         foreach (var item in saveshortcutbuttons)
                         {
-                            SelectButtons.Add(new ShortCutButtonsInfo(item.BtID, item.BtImagePath, item.BtToolTip));
+                            loadedButtons.Add(new ShortCutButtonsInfo(item.BtID, item.BtImagePath, item.BtToolTip));
                         }
-                        ChoosenButtons = SelectButtons;
-                        return SelectButtons;
+                        ChoosenButtons = loadedButtons;
+                        return loadedButtons;
                     }
                     else
                     {
@@ -162,7 +161,7 @@ namespace FloatWins
         /// Copies ChoosenButtons into the stored form and overwrites the file, an empty list too, so
         /// that removing every button is kept. A null list writes nothing. Exceptions reach the caller.
         /// </summary>
-        public static void SaveChoosenButtonsFromHD()
+        public static void SaveChoosenButtonsToHD()
         {
             try
             {

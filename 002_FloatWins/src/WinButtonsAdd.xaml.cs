@@ -54,9 +54,9 @@ namespace FloatWins
                 {
                     if (ShortCutButtons.ChoosenButtons != null)
                     {
-                        foreach (var iitem in ShortCutButtons.ChoosenButtons)
+                        foreach (var chosen in ShortCutButtons.ChoosenButtons)
                         {
-                            if (si.BtID == iitem.BtID)
+                            if (si.BtID == chosen.BtID)
                             {
                                 ChildWins.wMessageBox ShowMessage = new ChildWins.wMessageBox(Languages.Resource.Strings.ButtonAlreadyExists);
                                 ShowMessage.Owner = this;
@@ -105,7 +105,7 @@ namespace FloatWins
 
         private void btSave_Click(object sender, RoutedEventArgs e)
         {
-            ShortCutButtons.SaveChoosenButtonsFromHD();
+            ShortCutButtons.SaveChoosenButtonsToHD();
             
             ChildWins.wMessageBox ShowMessage = new ChildWins.wMessageBox(Languages.Resource.Strings.tooltip_SaveSuccessfully);
             ShowMessage.Owner = this;
